@@ -25,12 +25,15 @@ namespace VelnoLia.TunnelRush
             {
                 MeshFilter mf = meshes[i];
                 Bounds b = mf.sharedMesh.bounds;
-                Vector3 a = mf.transform.TransformPoint(b.min);
-                Vector3 c = mf.transform.TransformPoint(b.max);
-                // Both corners are compared because rotation or negative scale can make the
-                // transformed max lie at a smaller Z than the min.
-                minZ = Mathf.Min(minZ, Mathf.Min(a.z, c.z));
-                maxZ = Mathf.Max(maxZ, Mathf.Max(a.z, c.z));
+                for (int k = 0; k < 4; k++)
+                {
+                    float x = k % 2 == 0 ? b.min.x : b.max.x;
+                    float y = k < 2 ? b.min.y : b.max.y;
+                    Vector3 a = mf.transform.TransformPoint(new Vector3(x, y, b.min.z));
+                    Vector3 c = mf.transform.TransformPoint(new Vector3(x, y, b.max.z));
+                    minZ = Mathf.Min(minZ, Mathf.Min(a.z, c.z));
+                    maxZ = Mathf.Max(maxZ, Mathf.Max(a.z, c.z));
+                }
             }
             // With no child meshes this is float.MinValue minus float.MaxValue, which overflows to
             // negative infinity. For corners at Z 10 and 60, length is 50.

@@ -1,5 +1,4 @@
-// Stand-in for the Unity engine: what these scripts use, no scenes, frames, rendering or rotation.
-// Destroy acts at once, not at the frame's end.
+// Stand-in for the Unity engine: only what these scripts use, no rotation; Destroy acts at once.
 using System;
 using System.Collections.Generic;
 using System.Linq;
